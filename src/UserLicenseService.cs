@@ -38,9 +38,8 @@ namespace PELDEBEX.ServerCluster.License
         [Transaction(IsolationLevel.RepeatableRead)]
         public void DeleteByUserId(Guid userId)
         {
-            // Matches the first record for the user whether or not IsRemoved is set, so it may
-            // delete a removed record and leave an active one; absent user is a no-op.
-            var userLicense = _userLicenseDao.GetQuery().FirstOrDefault(x => x.UserId == userId);
+            // Deletes the record that LoadByUserId returns; absent user is a no-op.
+            var userLicense = _userLicenseDao.GetQuery().FirstOrDefault(x => x.UserId == userId && !x.IsRemoved);
             if (userLicense != null)
             {
                 _userLicenseDao.Delete(userLicense);
